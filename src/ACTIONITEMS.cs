@@ -1,0 +1,60 @@
+using System;
+using System.Xml;
+
+namespace ITMstd
+{
+    /// <summary>
+    /// Holds the configured actions read from the settings XML, up to 25 slots.
+    /// </summary>
+    public class ActionItems
+    {
+        public Form1 frmRoot;
+        public int iActionCount;
+
+        public ActionItem[] arrActItems;
+
+        /// <summary>
+        /// Call before loading; it replaces the array with 25 empty slots.
+        /// </summary>
+        public void fnClear()
+        {
+            iActionCount = 0;
+
+            arrActItems = new ActionItem[25];
+
+        }
+
+        public bool fnLoadActionItems(XmlNode xnNode)
+        {
+            bool boolRetVal = true;
+
+            if (xnNode.Name == "ACTIONCOUNT")
+            {
+
+                iActionCount = Convert.ToInt32(xnNode.FirstChild.Value);
+            }
+
+            if (iActionCount > 0)
+            {
+                // Action nodes are read as the siblings that follow the count node, one per
+                // action.
+                XmlNode x = xnNode.NextSibling;
+                for (int i = 0; i < iActionCount; i++)
+                {
+                    ActionItem aItem = new ActionItem();
+                    aItem.fnClear();
+                    if (aItem.fnLoadActionItem(x))
+                    {
+                        // A slot stays null when its action fails to load, so entries can have
+                        // gaps.
+                        arrActItems[i] = aItem;
+                    }
+                    x = x.NextSibling;
+
+                }
+            }
+
+            return boolRetVal;
+        }
+    }
+}
