@@ -41,6 +41,10 @@ namespace ITMstd
                 XmlNode x = xnNode.NextSibling;
                 for (int i = 0; i < iActionCount; i++)
                 {
+                    // Stops at the array size and at the last sibling, so a count above 25
+                    // reads only 25 actions and a count above the actions given reads those.
+                    if (i >= 25 || x == null)
+                        { break; }
                     ActionItem aItem = new ActionItem();
                     aItem.fnClear();
                     if (aItem.fnLoadActionItem(x))

@@ -35,8 +35,9 @@ namespace ITMstd
                     XmlNode xnDriveItem = xnTemp.NextSibling;
                     for (int i = 0; i < iDriveCount ; i++)
                     {
-                        // Stops at the array size so a count above 25 reads only 25 drives.
-                        if (i >= 25)
+                        // Stops at the array size and at the last sibling, so a count above 25
+                        // reads only 25 drives and a count above the drives given reads those.
+                        if (i >= 25 || xnDriveItem == null)
                             { break; }
                         if (xnDriveItem.Name == "ACTIONDRIVE")
                         {

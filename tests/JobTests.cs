@@ -34,13 +34,16 @@ namespace ITMstd.Tests
         }
 
         [Fact]
-        public void MisnamedOrEmptyActionLeavesSlotNull()
+        public void MisnamedOrEmptyActionLeavesSlotNullAndActionsStopAtTwentyFive()
         {
             ActionItems aiItems = new ActionItems();
             aiItems.fnClear();
             aiItems.fnLoadActionItems(fnNode("<A><ACTIONCOUNT>3</ACTIONCOUNT><ACTIONITEM>Scan</ACTIONITEM><X>Y</X><ACTIONITEM/></A>").FirstChild);
             Assert.Equal("Scan", aiItems.arrActItems[0].sAction);
             Assert.Null(aiItems.arrActItems[1] ?? aiItems.arrActItems[2]);
+            string sItems = string.Concat(Enumerable.Range(0, 26).Select(i => "<ACTIONITEM>" + i + "</ACTIONITEM>"));
+            aiItems.fnLoadActionItems(fnNode("<A><ACTIONCOUNT>26</ACTIONCOUNT>" + sItems + "</A>").FirstChild);
+            Assert.Equal("24", aiItems.arrActItems[24].sAction);
         }
     }
 }
