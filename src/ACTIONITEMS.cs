@@ -38,22 +38,22 @@ namespace ITMstd
             {
                 // Action nodes are read as the siblings that follow the count node, one per
                 // action.
-                XmlNode x = xnNode.NextSibling;
+                XmlNode xnActionItem = xnNode.NextSibling;
                 for (int i = 0; i < iActionCount; i++)
                 {
                     // Stops at the array size and at the last sibling, so a count above 25
                     // reads only 25 actions and a count above the actions given reads those.
-                    if (i >= 25 || x == null)
+                    if (i >= 25 || xnActionItem == null)
                         { break; }
                     ActionItem aItem = new ActionItem();
                     aItem.fnClear();
-                    if (aItem.fnLoadActionItem(x))
+                    if (aItem.fnLoadActionItem(xnActionItem))
                     {
                         // A slot stays null when its action fails to load, so entries can have
                         // gaps.
                         arrActItems[i] = aItem;
                     }
-                    x = x.NextSibling;
+                    xnActionItem = xnActionItem.NextSibling;
 
                 }
             }
