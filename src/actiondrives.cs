@@ -24,15 +24,15 @@ namespace ITMstd
             {
                 // The count must be the first child; otherwise the count from earlier stays in
                 // use.
-                XmlNode xnTemp = xnNode.FirstChild;
-                if (xnTemp.Name == "ACTIONDRIVECOUNT")
+                XmlNode xnDriveCount = xnNode.FirstChild;
+                if (xnDriveCount.Name == "ACTIONDRIVECOUNT")
                 {
-                    iDriveCount = Convert.ToInt32(xnTemp.FirstChild.Value);
+                    iDriveCount = Convert.ToInt32(xnDriveCount.FirstChild.Value);
                 }
 
                 if (iDriveCount > 0)
                 {
-                    XmlNode xnDriveItem = xnTemp.NextSibling;
+                    XmlNode xnDriveItem = xnDriveCount.NextSibling;
                     for (int i = 0; i < iDriveCount ; i++)
                     {
                         // Stops at the array size and at the last sibling, so a count above 25
